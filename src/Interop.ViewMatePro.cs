@@ -20,7 +20,7 @@ namespace ViewMatePro
     /// <summary>
     /// Dispatch-only interface: the viewer calls OnDone by DispId 1, so that ID must stay.
     /// </summary>
-    [TypeLibType(TypeLibTypeFlags.FDispatchable), Guid("A3D25474-7C3A-4519-8E83-B0CBEAF4221D"), InterfaceType((short) 2)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable), Guid("A3D25474-7C3A-4519-8E83-B0CBEAF4221D"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [ComImport]
     public interface IEvents
     {
